@@ -219,7 +219,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 			base.RegisterHandlers();
 			AddSupportedAction(ACTION_SHOW_PREVIEW_PANEL, PerformShowPreviewPanel, false);
 			AddSupportedAction(PRVW_PNL_LSNTOP_TAB_PAGE, PerformListenTopTabPage, false);
-			Events.AddSupportedEvent(NAVIGATION_PANEL, NAV_PNL_TAB_PAGE_SELECTED, OnNavigationPanelTabPageSelected);
+			Framework.Events.AddSupportedEvent(NAVIGATION_PANEL, NAV_PNL_TAB_PAGE_SELECTED, OnNavigationPanelTabPageSelected);
 		}
 
 		/// <summary>
