@@ -330,7 +330,10 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		protected override void Dispose(bool disposing)
 		{
 			// Cached modules that are not currently hosted are not in Controls, so base disposal
-			// does not reach them.
+			// does not reach them; they are disposed here.
+			if (disposing)
+				foreach (Control control in _hashControls.Values)
+					control.Dispose();
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -260,6 +260,9 @@ namespace PELDEBEX.Client.Main.PreviewPanel
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                foreach (Control ctrl in m_pnlCollection.Values)
+                    ctrl.Dispose();
             if (disposing && (components != null))
             {
                 components.Dispose();
