@@ -96,7 +96,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 							// not follow the case order; for example, latest highlights uses index
 							// 12 and site explorer uses 22.
 							ModSeniorSystem = ModuleInfoCollection.InstanceOf()[0].CreateModule(this, true); // create senior module
-							ModSeniorSystem.InstanceId = CTRLPREVIEW_11; 
+							ModSeniorSystem.InstanceId = SENIOR_SYSTEM_INSTANCE_ID; 
 							return (Control)ModSeniorSystem;
 						}
 						break;
@@ -105,7 +105,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.Index_Function_View))
 						{
 							ModFunctionsIndex = ModuleInfoCollection.InstanceOf()[1].CreateModule(this, true); // create functions index module
-							ModFunctionsIndex.InstanceId = CTRLPREVIEW_12; 
+							ModFunctionsIndex.InstanceId = FUNCTIONS_INDEX_INSTANCE_ID; 
 							return (Control)ModFunctionsIndex;
 						}
 						break;	   
@@ -114,7 +114,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.Code_Registry))
 						{
 							ModCodesRegistry = ModuleInfoCollection.InstanceOf()[2].CreateModule(this, true); // create codes registry module
-							ModCodesRegistry.InstanceId = CTRLPREVIEW_13; 
+							ModCodesRegistry.InstanceId = CODES_REGISTRY_INSTANCE_ID; 
 							return (Control)ModCodesRegistry;
 						}
 						break;
@@ -123,7 +123,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.VariableCoding_Charts))
 						{
 							ModVarCharts = ModuleInfoCollection.InstanceOf()[3].CreateModule(this, true); // create variable charts module
-							ModVarCharts.InstanceId = CTRLPREVIEW_14; 
+							ModVarCharts.InstanceId = VAR_CHARTS_INSTANCE_ID; 
 							return (Control)ModVarCharts;
 						}
 						break;
@@ -132,7 +132,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.Highlights))
 						{
 							ModLatestHighlights = ModuleInfoCollection.InstanceOf()[12].CreateModule(this, true); // create latest highlights module
-							ModLatestHighlights.InstanceId = CTRLPREVIEW_23; 
+							ModLatestHighlights.InstanceId = HIGHLIGHTS_INSTANCE_ID; 
 							return (Control)ModLatestHighlights;
 						}
 						break;
@@ -156,28 +156,28 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.KnowledgeBox))
 						{
 							ModKnowledgeBox = ModuleInfoCollection.InstanceOf()[5].CreateModule(this, true); // create knowledge box module
-							ModKnowledgeBox.InstanceId = CTRLPREVIEW_15; 
+							ModKnowledgeBox.InstanceId = KNOWLEDGE_BOX_INSTANCE_ID; 
 							return (Control)ModKnowledgeBox;
 						}
 						break;		   
 					case TabPage.Metwork: 
 						ModMetwork = ModuleInfoCollection.InstanceOf()[6].CreateModule(this, true); // create network module
-						ModMetwork.InstanceId = CTRLPREVIEW_16; 
+						ModMetwork.InstanceId = NETWORK_INSTANCE_ID; 
 						return (Control)ModMetwork;		
 					case TabPage.devRefCard: 
 						ModDevRefCard = ModuleInfoCollection.InstanceOf()[7].CreateModule(this, true); // create developer reference card module
-						ModDevRefCard.InstanceId = CTRLPREVIEW_17; 
+						ModDevRefCard.InstanceId = DEV_REF_CARD_INSTANCE_ID; 
 						return (Control)ModDevRefCard;
 					case TabPage.devIndex: 
 						ModDevIndex = ModuleInfoCollection.InstanceOf()[8].CreateModule(this, true); // create developer index module
-						ModDevIndex.InstanceId = CTRLPREVIEW_18; 
+						ModDevIndex.InstanceId = DEV_INDEX_INSTANCE_ID; 
 						return (Control)ModDevIndex;
 					case TabPage.books: 
 
 						if (Global.Global.IsEnabled(ClientFeatureType.Books))
 						{
 							ModBooks = ModuleInfoCollection.InstanceOf()[9].CreateModule(this, true); // create books module
-							ModBooks.InstanceId = CTRLPREVIEW_19; 
+							ModBooks.InstanceId = BOOKS_INSTANCE_ID; 
 							return (Control)ModBooks;
 						}
 						break;
@@ -186,7 +186,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.Myths))
 						{
 							ModLatestMyths = ModuleInfoCollection.InstanceOf()[10].CreateModule(this, true); // create latest myths module
-							ModLatestMyths.InstanceId = CTRLPREVIEW_20; 
+							ModLatestMyths.InstanceId = MYTHS_INSTANCE_ID; 
 							return (Control)ModLatestMyths;
 						}
 						break;  
@@ -195,7 +195,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						if (Global.Global.IsEnabled(ClientFeatureType.Genealogy))
 						{
 							ModLatestGenealogy = ModuleInfoCollection.InstanceOf()[11].CreateModule(this, true); // create latest genealogy module
-							ModLatestGenealogy.InstanceId = CTRLPREVIEW_21; 
+							ModLatestGenealogy.InstanceId = GENEALOGY_INSTANCE_ID; 
 							return (Control)ModLatestGenealogy;
 						}
 						break;	   
@@ -203,7 +203,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 			}
 			catch (Exception exc)
 			{
-				Logger.LogError(exc, PRVWPNL113, type); //error showing tabs
+				Logger.LogError(exc, ERROR_SHOWING_TAB_PAGE, type); //error showing tabs
 			}
 
 			// Null means the tab is disabled by licence, has no case here, or its module failed to
@@ -218,7 +218,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		{
 			base.RegisterHandlers();
 			AddSupportedAction(ACTION_SHOW_PREVIEW_PANEL, PerformShowPreviewPanel, false);
-			AddSupportedAction(PRVW_PNL_LSNTOP_TAB_PAGE, PerformListenTopTabPage, false);
+			AddSupportedAction(ACTION_LISTEN_TOP_TAB_PAGE, PerformListenTopTabPage, false);
 			Framework.Events.AddSupportedEvent(NAVIGATION_PANEL, NAV_PNL_TAB_PAGE_SELECTED, OnNavigationPanelTabPageSelected);
 		}
 
@@ -356,7 +356,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Name = CTRLPREVIEW_22;
+			this.Name = CTRL_PREVIEW_NAME;
 			this.Size = new System.Drawing.Size(488, 248);
 			this.ResumeLayout(false);
 

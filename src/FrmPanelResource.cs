@@ -5,22 +5,22 @@ namespace PELDEBEX.Client.Main.PreviewPanel.Resources
 	/// </summary>
 	public static class FrmPanelResource
 	{
-		public const string CTRLPREVIEW_11 = "SeniorSystemPreview";
-		public const string CTRLPREVIEW_12 = "FunctionsIndexPreview";
-		public const string CTRLPREVIEW_13 = "CodesRegistryPreview";
-		public const string CTRLPREVIEW_14 = "VarChartsPreview";
-		public const string CTRLPREVIEW_15 = "KnowledgeBoxPreview";
-		public const string CTRLPREVIEW_16 = "NetworkPreview";
-		public const string CTRLPREVIEW_17 = "DevRefCardPreview";
-		public const string CTRLPREVIEW_18 = "DevIndexPreview";
-		public const string CTRLPREVIEW_19 = "BooksPreview";
-		public const string CTRLPREVIEW_20 = "MythsPreview";
-		public const string CTRLPREVIEW_21 = "GenealogyPreview";
-		public const string CTRLPREVIEW_22 = "CtrlPreview";
-		public const string CTRLPREVIEW_23 = "HighlightsPreview";
-		public const string PRVWPNL113 = "Error showing the tab page {TabPage}";
+		public const string SENIOR_SYSTEM_INSTANCE_ID = "SeniorSystemPreview";
+		public const string FUNCTIONS_INDEX_INSTANCE_ID = "FunctionsIndexPreview";
+		public const string CODES_REGISTRY_INSTANCE_ID = "CodesRegistryPreview";
+		public const string VAR_CHARTS_INSTANCE_ID = "VarChartsPreview";
+		public const string KNOWLEDGE_BOX_INSTANCE_ID = "KnowledgeBoxPreview";
+		public const string NETWORK_INSTANCE_ID = "NetworkPreview";
+		public const string DEV_REF_CARD_INSTANCE_ID = "DevRefCardPreview";
+		public const string DEV_INDEX_INSTANCE_ID = "DevIndexPreview";
+		public const string BOOKS_INSTANCE_ID = "BooksPreview";
+		public const string MYTHS_INSTANCE_ID = "MythsPreview";
+		public const string GENEALOGY_INSTANCE_ID = "GenealogyPreview";
+		public const string CTRL_PREVIEW_NAME = "CtrlPreview";
+		public const string HIGHLIGHTS_INSTANCE_ID = "HighlightsPreview";
+		public const string ERROR_SHOWING_TAB_PAGE = "Error showing the tab page {TabPage}";
 		public const string ACTION_SHOW_PREVIEW_PANEL = "Main.PreviewPanel.SupportedKeys.ShowTabPage";
-		public const string PRVW_PNL_LSNTOP_TAB_PAGE = "Main.PreviewPanel.SupportedKeys.ListenTopTabPage";
+		public const string ACTION_LISTEN_TOP_TAB_PAGE = "Main.PreviewPanel.SupportedKeys.ListenTopTabPage";
 		public const string NAVIGATION_PANEL = "Main.NewItemPanel.Modules.ctrlNewItemPanel";
 		public const string NAV_PNL_TAB_PAGE_SELECTED = "Main.NewItemPanel.EventKeys.TabPageSelected";
 		public const string GET_ACTIVE_TAB_PAGE = "Main.NewItemPanel.SupportedKeys.GetCurrentPanel";

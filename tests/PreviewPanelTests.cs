@@ -62,8 +62,8 @@ public class PreviewPanelTests
 	[Fact]
 	public void UpperPanelShowsTheChosenTabsModule()
 	{
-		AssertShowsOnce(typeof(CtrlPreview), (TabPage.Metwork, typeof(NetworkViewer), CTRLPREVIEW_16),
-			(TabPage.devRefCard, typeof(DevRefCardViewer), CTRLPREVIEW_17), (TabPage.devIndex, typeof(DevIndexViewer), CTRLPREVIEW_18),
+		AssertShowsOnce(typeof(CtrlPreview), (TabPage.Metwork, typeof(NetworkViewer), NETWORK_INSTANCE_ID),
+			(TabPage.devRefCard, typeof(DevRefCardViewer), DEV_REF_CARD_INSTANCE_ID), (TabPage.devIndex, typeof(DevIndexViewer), DEV_INDEX_INSTANCE_ID),
 			(TabPage.siteExplorerView, typeof(SiteExplorerViewer), null));
 	}
 
@@ -89,7 +89,7 @@ public class PreviewPanelTests
 	}
 
 	[Theory]
-	[InlineData(Upper, typeof(CtrlPreview), TabPage.Metwork, TabPage.devIndex, PRVW_PNL_LSNTOP_TAB_PAGE)]
+	[InlineData(Upper, typeof(CtrlPreview), TabPage.Metwork, TabPage.devIndex, ACTION_LISTEN_TOP_TAB_PAGE)]
 	[InlineData(Lower, typeof(ctrlPreview), TabPage.Task, TabPage.Opportunity, "Main.PreviewPanel.SupportedKeys.Unload")]
 	public void ShowTabPageActionShowsTheTabUnlessItIsActive(string module, Type panel, TabPage active, TabPage requested, string nullKey)
 	{
