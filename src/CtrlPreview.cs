@@ -39,7 +39,7 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		private IModule ModLatestGenealogy;
 		private IModule ModLatestHighlights;
 		private IModule ModKnowledgeBox;
-		private IModule ModMetwork;
+		private IModule ModNetwork;
 		private IModule ModDevRefCard;
 		private IModule ModDevIndex;
 		private IModule ModBooks;
@@ -161,9 +161,9 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 						}
 						break;		   
 					case TabPage.Metwork: 
-						ModMetwork = ModuleInfoCollection.InstanceOf()[6].CreateModule(this, true); // create network module
-						ModMetwork.InstanceId = NETWORK_INSTANCE_ID; 
-						return (Control)ModMetwork;		
+						ModNetwork = ModuleInfoCollection.InstanceOf()[6].CreateModule(this, true); // create network module
+						ModNetwork.InstanceId = NETWORK_INSTANCE_ID; 
+						return (Control)ModNetwork;		
 					case TabPage.devRefCard: 
 						ModDevRefCard = ModuleInfoCollection.InstanceOf()[7].CreateModule(this, true); // create developer reference card module
 						ModDevRefCard.InstanceId = DEV_REF_CARD_INSTANCE_ID; 
