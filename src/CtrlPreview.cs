@@ -225,13 +225,13 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		/// <summary>
 		/// Handler for Showing a Tab
 		/// </summary>
-		/// <param name="o"></param>
-		/// <param name="s"></param>
-		/// <param name="t"></param>
+		/// <param name="key"></param>
+		/// <param name="sender"></param>
+		/// <param name="args"></param>
 		/// <returns></returns>
-		private System.EventArgs PerformShowPreviewPanel(string o, object s, System.EventArgs t)
+		private System.EventArgs PerformShowPreviewPanel(string key, object sender, System.EventArgs args)
 		{
-			ShowTabPageEventArgs e = (ShowTabPageEventArgs)t;
+			ShowTabPageEventArgs e = (ShowTabPageEventArgs)args;
 			// The tab is shown only if the navigation panel's active tab differs from the
 			// requested one; when they match, selecting that tab already triggered the display
 			// through the selection event.
@@ -244,11 +244,11 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		/// <summary>
 		/// Handler for the top tab page action; nothing to do here
 		/// </summary>
-		/// <param name="o"></param>
-		/// <param name="s"></param>
-		/// <param name="t"></param>
+		/// <param name="key"></param>
+		/// <param name="sender"></param>
+		/// <param name="args"></param>
 		/// <returns></returns>
-		private static System.EventArgs PerformListenTopTabPage(string o, object s, System.EventArgs t)
+		private static System.EventArgs PerformListenTopTabPage(string key, object sender, System.EventArgs args)
 		{
 			return null;
 		}
@@ -256,13 +256,13 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		/// <summary>
 		/// If user select a tab from navigation panel, then this function will be called
 		/// </summary>
-		/// <param name="o"></param>
-		/// <param name="s"></param>
-		/// <param name="t"></param>
+		/// <param name="key"></param>
+		/// <param name="sender"></param>
+		/// <param name="args"></param>
 		/// <returns></returns>
-		private System.EventArgs OnNavigationPanelTabPageSelected(string o, object s, System.EventArgs t)
+		private System.EventArgs OnNavigationPanelTabPageSelected(string key, object sender, System.EventArgs args)
 		{
-			TabPageSelectedArgs e = (TabPageSelectedArgs) t;
+			TabPageSelectedArgs e = (TabPageSelectedArgs) args;
 			ShowActiveTabPage(e.Type);
 			return null;
 		}
