@@ -310,9 +310,8 @@ namespace PELDEBEX.Client.Main.PreviewPanel
 		/// <param name="e"></param>
 		private void control_Load(object sender, System.EventArgs e)
 		{
-			// If the sender is not found among cached modules, the event reports the TabPage value
-			// 0.
-			TabPage type = 0;
+			// If the sender is not found among cached modules, the event reports Email.
+			TabPage type = TabPage.Email;
 			// The tab is found by searching the cache for the sender's reference, so each module
 			// instance must be cached under only one tab.
 			foreach (var key in _hashControls.Keys)
